@@ -1,0 +1,40 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class psycohold : MonoBehaviour
+{
+	public GameObject psyco;
+
+	private void OnCollisionEnter(Collision col)
+	{
+		if (col.gameObject.tag == "playerbullet")
+		{
+			psyco.GetComponent<Animation>().Play("death");
+			GameObject gameObject = GameObject.FindWithTag("MainCamera");
+			// The camera switch happens at once; the camera restore below waits for the death
+			// animation.
+			gameObject.GetComponent<swapgun>().collidePlay();
+			StartCoroutine("deathdelay");
+		}
+	}
+
+	private IEnumerator deathdelay()
+	{
+		yield return new WaitForSeconds(3f);
+		// Cameras and canvas are restored only while fewer than two kills have been counted,
+		// before this kill is added.
+		if (board.killed < 2)
+		{
+			GameObject gameObject = GameObject.FindGameObjectWithTag("camera2");
+			gameObject.GetComponent<Camera>().enabled = false;
+			GameObject gameObject2 = GameObject.FindGameObjectWithTag("MainCamera");
+			gameObject2.GetComponent<Camera>().enabled = true;
+			GameObject gameObject3 = GameObject.FindGameObjectWithTag("maincanvas");
+			gameObject3.GetComponent<Canvas>().enabled = true;
+		}
+		// This removes the parent, so the hostage setup goes with this target.
+		Object.Destroy(base.transform.parent.gameObject);
+		board.killed++;
+	}
+}
