@@ -120,7 +120,7 @@ public class BTzoom : MonoBehaviour{
 	}
 	public void BT_home()
 	{
-
+		exit();
 
 	}
 

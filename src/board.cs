@@ -1228,10 +1228,9 @@ public class board : MonoBehaviour
 				PlayerPrefs.SetInt ("Level", 10);
 				
 				break;
-			// A stored 11 loads level 12.
 			case 11:
 				
-				PlayerPrefs.SetInt ("Level", 12);
+				PlayerPrefs.SetInt ("Level", 11);
 				
 				break;
 			case 12:
