@@ -202,7 +202,7 @@ public static class Scenes {
 		return child;
 	}
 
-	static T Part<T> (string name, GameObject parent, bool enabled = true) where T : Behaviour {
+	static T Part<T> (string name, GameObject parent, bool enabled = true) where T : Behaviour, new () {
 		T part = Child (name, parent, typeof (RectTransform)).AddComponent<T> ();
 		part.enabled = enabled;
 		return part;

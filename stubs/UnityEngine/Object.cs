@@ -49,9 +49,11 @@ namespace UnityEngine
 		// scaled time have passed.
 		public static void Destroy (Object obj, float t)
 		{
-			if (obj && t > 0f)
+			if (!obj)
+				return;
+			if (t > 0f)
 				PlayerLoop.Schedule (null, t, () => PlayerLoop.doomed.Add (obj));
-			else if (obj)
+			else
 				PlayerLoop.doomed.Add (obj);
 		}
 
@@ -103,15 +105,12 @@ namespace UnityEngine
 		internal List<Component> components = new List<Component> ();
 		internal bool active = true, kept, asset;
 
-		// A RectTransform among the types serves as the object's transform.
+		// The host names RectTransform among the types for a UI part; it serves as the transform.
 		public GameObject (string name, params Type[] types)
 		{
 			this.name = name;
 			PlayerLoop.scene.Add (this);
 			Attach (Array.IndexOf (types, typeof (RectTransform)) >= 0 ? new RectTransform () : new Transform ());
-			foreach (Type t in types)
-				if (!typeof (Transform).IsAssignableFrom (t))
-					AddComponent (t);
 		}
 
 		GameObject ()
@@ -135,14 +134,9 @@ namespace UnityEngine
 			active = value;
 		}
 
-		public T AddComponent<T> () where T : Component
+		public T AddComponent<T> () where T : Component, new ()
 		{
-			return (T)AddComponent (typeof (T));
-		}
-
-		Component AddComponent (Type type)
-		{
-			Component c = (Component)Activator.CreateInstance (type);
+			T c = new T ();
 			Attach (c);
 			if (c is MonoBehaviour b && !asset)
 				PlayerLoop.Send (b, "Awake");

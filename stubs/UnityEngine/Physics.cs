@@ -33,7 +33,7 @@ namespace UnityEngine
 				if (distance < 0 || distance > nearest)
 					continue;
 				nearest = distance;
-				hitInfo = new RaycastHit { collider = c, distance = distance, point = origin + d * distance };
+				hitInfo = new RaycastHit { collider = c, point = origin + d * distance };
 			}
 			return hitInfo.collider;
 		}
@@ -73,7 +73,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
 	}
 
 	public class Collision
