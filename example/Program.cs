@@ -116,8 +116,16 @@ public static class Host {
 		board game = UnityEngine.Object.FindObjectsOfType<board> ().FirstOrDefault ();
 		GameObject view = GameObject.FindWithTag ("MainCamera");
 		string shown = string.Join (",", UnityEngine.Object.FindObjectsOfType<Canvas> ().Where (c => c.enabled).Select (c => c.gameObject.name));
-		return string.Format (CultureInfo.InvariantCulture, "[{0}] Level={1} timer={2} canvases={3} killed={4} innocent={5} totalcoin={6} fov={7} locked={8}",
+		scopechoose shop = UnityEngine.Object.FindObjectsOfType<scopechoose> ().FirstOrDefault ();
+		GameObject[] sights = shop ? new[] { shop.scopsforgun1, shop.scopsforgun2, shop.scopsforgun3, shop.scopsforgun4 }.ElementAtOrDefault (PlayerPrefs.GetInt ("gun")) : null;
+		GameObject sight = sights?.FirstOrDefault (s => s.activeSelf);
+		return string.Format (CultureInfo.InvariantCulture, "[{0}] Level={1} timer={2} canvases={3} killed={4} innocent={5} totalcoin={6} fov={7} locked={8} angles={9} sight={10}",
 			SceneManager.current, PlayerPrefs.GetInt ("Level"), game ? game.timertxt.text : "-", shown, board.killed, board.innocent,
-			PlayerPrefs.GetInt ("totalcoin"), view ? view.GetComponent<Camera> ().fieldOfView.ToString (CultureInfo.InvariantCulture) : "-", runbullet.locked);
+			PlayerPrefs.GetInt ("totalcoin"), view ? view.GetComponent<Camera> ().fieldOfView.ToString (CultureInfo.InvariantCulture) : "-", runbullet.locked,
+			view ? Whole (view.transform.eulerAngles.x) + "," + Whole (view.transform.eulerAngles.y) : "-", sight ? sight.name : "-");
+	}
+
+	static int Whole (float degrees) {
+		return (int)Math.Round (degrees) % 360;
 	}
 }

@@ -13,20 +13,26 @@ public static class Scenes {
 	public static void Register () {
 		SceneManager.Register ("playarea", PlayArea);
 		SceneManager.Register ("choosegun", ChooseGun);
-		foreach (string name in new[] { "enemy1", "enemy2", "enemy3", "enemy4", "enemywiretapped", "suicideenemy", "headphone", "cellphone", "gangsta", "mafiacelebrity" })
-			Resources.Register (name, Enemy (name));
-		GameObject magician = Enemy ("magicianenemy");
-		magician.AddComponent<magicianai> ();
+		foreach (string name in new[] { "enemy1", "enemy2", "enemy3", "enemy4", "enemywiretapped", "suicideenemy", "headphone", "cellphone", "gangsta", "mafiacelebrity", "terrorist", "mafiagroup" }) {
+			GameObject enemy = new GameObject (name);
+			Enemy (enemy);
+			Resources.Register (name, enemy);
+		}
+		GameObject magician = new GameObject ("magicianenemy");
+		Enemy (magician).AddComponent<magicianai> ();
 		Resources.Register ("magicianenemy", magician);
-		GameObject mayor = Enemy ("mayorenemy");
-		mayor.AddComponent<mayorenemyai> ();
+		GameObject mayor = new GameObject ("mayorenemy");
+		Enemy (mayor).AddComponent<mayorenemyai> ();
 		Resources.Register ("mayorenemy", mayor);
 		foreach (string name in new[] { "citizen1", "citizen2", "citizen3", "citizen4", "citizen5", "citizen6", "citizen7", "crowd1", "crowd2", "crowd3", "crowd4" })
 			Resources.Register (name, Walker (name, "citizen"));
 		foreach (string name in new[] { "politician", "politic2", "politic3", "politic4", "politic5", "politic6", "politic7", "politic8", "politic9" })
 			Resources.Register (name, Walker (name, "politician"));
-		Resources.Register ("PshycoHold", Captor ("PshycoHold"));
-		Resources.Register ("frindpsyco", Captor ("frindpsyco"));
+		foreach (string name in new[] { "PshycoHold", "frindpsyco" }) {
+			GameObject captor = new GameObject (name);
+			Target (captor, "madguy");
+			Resources.Register (name, captor);
+		}
 
 		// The innocent of level 14: shooting him fails the mission.
 		GameObject mrx = new GameObject ("mrx") { tag = "mrx" };
@@ -36,19 +42,17 @@ public static class Scenes {
 		mrx.AddComponent<mrxdeath> ();
 		Resources.Register ("mrx", mrx);
 
+		// Level 10's target walks its path.
 		GameObject bag = new GameObject ("runwithbag");
-		bag.AddComponent<Animation> ();
 		GameObject path = Child ("path", bag);
 		Child ("point1", path).transform.position = new Vector3 (0, 0, 10);
 		Child ("point2", path).transform.position = new Vector3 (5, 0, 20);
-		bag.AddComponent<CharacterWalking> ().pathGroup = path.transform;
+		Enemy (bag).AddComponent<CharacterWalking> ().pathGroup = path.transform;
 		Resources.Register ("runwithbag", bag);
 
 		foreach (string name in new[] { "terrace1", "terrace2" }) {
-			GameObject guy = new GameObject (name) { tag = "terraceguy" };
-			guy.AddComponent<Animation> ();
-			guy.AddComponent<Collider> ();
-			guy.AddComponent<clampvalue> ();
+			GameObject guy = new GameObject (name);
+			Target (guy, "terraceguy").AddComponent<clampvalue> ();
 			Resources.Register (name, guy);
 		}
 
@@ -62,11 +66,10 @@ public static class Scenes {
 		Resources.Register ("projectile", projectile);
 	}
 
-	static GameObject Enemy (string name) {
-		GameObject enemy = new GameObject (name) { tag = "enemy" };
+	// An enemy steps on with momentai until a freezing shot stops it.
+	static GameObject Enemy (GameObject holder) {
+		GameObject enemy = Target (holder, "enemy");
 		enemy.AddComponent<momentai> ();
-		enemy.AddComponent<Animation> ();
-		enemy.AddComponent<Collider> ();
 		return enemy;
 	}
 
@@ -79,16 +82,16 @@ public static class Scenes {
 		return walker;
 	}
 
-	// A holder with the captor one unit above it.
-	static GameObject Captor (string name) {
-		GameObject holder = new GameObject (name);
-		GameObject guy = Child ("psyco", holder);
-		guy.tag = "madguy";
-		guy.transform.position = new Vector3 (0, 1, 0);
-		guy.AddComponent<Animation> ();
-		guy.AddComponent<Collider> ();
-		guy.AddComponent<psycohold> ().psyco = guy;
-		return holder;
+	// The target one unit above its holder: psycohold counts the kill when a bullet hits it, and
+	// removes the holder.
+	static GameObject Target (GameObject holder, string tag) {
+		GameObject target = Child ("target", holder);
+		target.tag = tag;
+		target.transform.position = holder.transform.position + new Vector3 (0, 1, 0);
+		target.AddComponent<Animation> ();
+		target.AddComponent<Collider> ();
+		target.AddComponent<psycohold> ().psyco = target;
+		return target;
 	}
 
 	static void PlayArea () {
@@ -154,7 +157,10 @@ public static class Scenes {
 		game.bang = new AudioClip ("bang", 1f);
 		game.levelcars = Child ("levelcars", boardObject);
 		game.levelcars.SetActive (false);
+		// The car carries level 12's target.
 		game.aicar = Child ("aicar", boardObject);
+		game.aicar.transform.position = new Vector3 (-11f, 0f, 5f);
+		Enemy (game.aicar);
 		game.aicar.SetActive (false);
 	}
 

@@ -1039,7 +1039,7 @@ public class board : MonoBehaviour
 				
 				maincanvas.enabled = false;
 				rewardtxt.text = "350";
-				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 300);
+				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 350);
 				totaltxt.text = "" + PlayerPrefs.GetInt ("totalcoin");
 				string s = "Level_" + PlayerPrefs.GetInt ("Level") + "_Star";
 				PlayerPrefs.SetInt (s, 1);
@@ -1056,7 +1056,7 @@ public class board : MonoBehaviour
 				
 				maincanvas.enabled = false;
 				rewardtxt.text = "400";
-				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 300);
+				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 400);
 				totaltxt.text = "" + PlayerPrefs.GetInt ("totalcoin");
 				string s = "Level_" + PlayerPrefs.GetInt ("Level") + "_Star";
 				PlayerPrefs.SetInt (s, 1);
@@ -1072,7 +1072,7 @@ public class board : MonoBehaviour
 				
 				maincanvas.enabled = false;
 				rewardtxt.text = "450";
-				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 300);
+				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 450);
 				totaltxt.text = "" + PlayerPrefs.GetInt ("totalcoin");
 				string s = "Level_" + PlayerPrefs.GetInt ("Level") + "_Star";
 				PlayerPrefs.SetInt (s, 1);
@@ -1087,7 +1087,7 @@ public class board : MonoBehaviour
 				
 				maincanvas.enabled = false;
 				rewardtxt.text = "500";
-				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 300);
+				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 500);
 				totaltxt.text = "" + PlayerPrefs.GetInt ("totalcoin");
 				string s = "Level_" + PlayerPrefs.GetInt ("Level") + "_Star";
 				PlayerPrefs.SetInt (s, 1);
@@ -1103,7 +1103,7 @@ public class board : MonoBehaviour
 				
 				maincanvas.enabled = false;
 				rewardtxt.text = "500";
-				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 300);
+				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 500);
 				totaltxt.text = "" + PlayerPrefs.GetInt ("totalcoin");
 				string s = "Level_" + PlayerPrefs.GetInt ("Level") + "_Star";
 				PlayerPrefs.SetInt (s, 1);

@@ -73,10 +73,11 @@ public class MenuTests {
 		Assert.Equal (walkerAt.y, walker.transform.position.y, 3);
 
 		Game.Go (10);
-		GameObject bag = GameObject.Find ("runwithbag");
+		// Level 10's target walks its path and, as an enemy, also steps on with momentai.
+		GameObject bag = GameObject.FindWithTag ("enemy");
 		Vector3 bagAt = bag.transform.position;
 		Game.Run ("wait 1");
-		Game.Near (bagAt + new Vector3 (0, 0, 2f), bag.transform.position);
+		Game.Near (bagAt + new Vector3 (0, 0, 2.3f), bag.transform.position);
 		Assert.True (bag.GetComponent<Animation> ().IsPlaying ("bagMan_walk"));
 	}
 }

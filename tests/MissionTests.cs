@@ -48,7 +48,7 @@ public class MissionTests {
 		Assert.False (game.mission.enabled);
 		Assert.True (game.maincanvas.enabled);
 		Assert.Equal ("2:49", game.timertxt.text);
-		Assert.Equal ("enemy4", GameObject.FindWithTag ("enemy").name);
+		Assert.Equal ("enemy4", GameObject.FindWithTag ("enemy").transform.parent.gameObject.name);
 		Assert.Equal (8, GameObject.FindGameObjectsWithTag ("citizen").Length);
 		Assert.True (game.levelcars.activeSelf);
 		Assert.False (game.aicar.activeSelf);
@@ -134,6 +134,12 @@ public class MissionTests {
 		Assert.False (game.maincanvas.enabled);
 		Assert.Equal (150, PlayerPrefs.GetInt ("totalcoin"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("LevelComplitedmap2"));
+
+		game = Game.Go (26, 0, 1);
+		board.killed = 1;
+		Game.Run ("wait 0.1");
+		Assert.Equal ("350", game.rewardtxt.text);
+		Assert.Equal (350, PlayerPrefs.GetInt ("totalcoin"));
 	}
 
 	[Fact]
