@@ -65,8 +65,7 @@ public static class Host {
 			break;
 		case "drag":
 			// A finger moving in the middle of the screen, away from the two button areas.
-			Event.current.mousePosition = new Vector2 (Screen.width / 2f, Screen.height / 2f);
-			Input.touches.Add (new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 (Number (words [1]), Number (words [2])) });
+			Input.touches.Add (new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 (Number (words [1]), Number (words [2])), position = new Vector2 (Screen.width / 2f, Screen.height / 2f) });
 			PlayerLoop.Step (Frame);
 			break;
 		default:

@@ -8,7 +8,8 @@ public class BTzoom : MonoBehaviour{
 	public  Camera NormalCam;
 
 	/// <summary>
-	/// Static, so every BTzoom instance shares one zoom state, and it outlives scene loads.
+	/// Static, so every BTzoom instance shares one zoom state. Start clears it, as it resets the
+	/// cameras.
 	/// </summary>
 	public  static bool zoomOn = false;
 	int j=0;
@@ -29,6 +30,7 @@ public class BTzoom : MonoBehaviour{
 	public void Start()
 	{
 		NormalCam.enabled=true;
+		zoomOn = false;
 		
 		NormalCam.fieldOfView = 60;
 		BuletFolowCam.fieldOfView = 60;

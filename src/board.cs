@@ -632,7 +632,7 @@ public class board : MonoBehaviour
 		switch (i) {
 		case 1:
 			
-			if (killed >= 1 && !levelfailed.enabled) {
+			if (killed >= 1 && !levelfailed.enabled && !levelfailed2.enabled) {
 				levelfinished ();
 				rewardtxt.text = "100";
 				PlayerPrefs.SetInt ("totalcoin", PlayerPrefs.GetInt ("totalcoin") + 100);
@@ -792,7 +792,7 @@ public class board : MonoBehaviour
 		case 11:
 			
 			
-			if (killed >= 1 && !levelfailed.enabled) {
+			if (killed >= 1 && !levelfailed.enabled && !levelfailed2.enabled) {
 				
 				levelfinished ();
 				rewardtxt.text = "600";

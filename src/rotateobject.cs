@@ -59,7 +59,9 @@ public class rotateobject : MonoBehaviour
 			if(Input.GetTouch (0).phase == TouchPhase.Moved)
 			{						
 				// Drags that start over either area turn nothing.
-				if (!myRect.Contains(e.mousePosition)  && !myRect1.Contains(e1.mousePosition))
+				// Both areas count y down from the top, and a touch counts it up from the bottom.
+				Vector2 touchPosition = new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y);
+				if (!myRect.Contains(touchPosition)  && !myRect1.Contains(touchPosition))
 				{
 					Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;
 

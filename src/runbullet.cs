@@ -149,8 +149,7 @@ public class runbullet : MonoBehaviour
         direction = transform.TransformDirection(Vector3.forward);
 
         Debug.DrawRay(transform.position, direction * 1000, Color.green);
-        // target changes only when the ray hits a collider within 1000 units. If nothing is hit,
-        // target keeps its value from the last frame that did hit something.
+        // target is true only while the ray hits one of the tags below within 1000 units.
         if (Physics.Raycast(transform.position, direction, out hit, 1000))
         {
             // Only these four tags count as a target for locked, the UI crosshair and the freezing
@@ -167,6 +166,10 @@ public class runbullet : MonoBehaviour
                 target = false;
                 Debug.DrawRay(transform.position, direction * 10000, Color.green);
             }
+        }
+        else
+        {
+            target = false;
         }
 
         if (Input.GetKey(KeyCode.F))

@@ -63,11 +63,12 @@ public class ControlTests {
 		Assert.Equal (21f, view.eulerAngles.y, 2);
 		Game.Run ("BTZoomPressed", "wait 0.2", "drag 10 0");
 		Assert.Equal (22.2f, view.eulerAngles.y, 2);
-		// A drag that starts over the left strip of buttons turns nothing.
-		Event.current.mousePosition = new Vector2 (10, 400);
-		Input.touches.Add (new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 (10, 0) });
-		PlayerLoop.Step (0.02f);
-		Assert.Equal (22.2f, view.eulerAngles.y, 2);
+		// A drag over the left strip or the bottom right box of buttons turns nothing.
+		foreach (Vector2 position in new[] { new Vector2 (10, 400), new Vector2 (1100, 100) }) {
+			Input.touches.Add (new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2 (10, 0), position = position });
+			PlayerLoop.Step (0.02f);
+			Assert.Equal (22.2f, view.eulerAngles.y, 2);
+		}
 	}
 
 	[Fact]

@@ -135,11 +135,13 @@ public class MissionTests {
 		Assert.Equal (150, PlayerPrefs.GetInt ("totalcoin"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("LevelComplitedmap2"));
 
-		game = Game.Go (26, 0, 1);
-		board.killed = 1;
-		Game.Run ("wait 0.1");
-		Assert.Equal ("350", game.rewardtxt.text);
-		Assert.Equal (350, PlayerPrefs.GetInt ("totalcoin"));
+		foreach ((int level, int kills, int reward) in new[] { (26, 1, 350), (27, 1, 400), (28, 1, 450), (29, 3, 500), (30, 3, 500) }) {
+			game = Game.Go (level, 0, 1);
+			board.killed = kills;
+			Game.Run ("wait 0.1");
+			Assert.Equal ("" + reward, game.rewardtxt.text);
+			Assert.Equal (reward, PlayerPrefs.GetInt ("totalcoin"));
+		}
 	}
 
 	[Fact]
@@ -167,7 +169,7 @@ public class MissionTests {
 
 	[Fact]
 	public void AWalkerThatEscapesFailsTheMission () {
-		board game = Game.Go (2);
+		board game = Game.Go (1);
 		GameObject enemy = GameObject.FindWithTag ("enemy");
 		Game.Run ("wait 59");
 		Assert.False (game.levelfailed2.enabled);
@@ -176,6 +178,18 @@ public class MissionTests {
 		Assert.False (enemy.GetComponent<momentai> ().enabled);
 		Assert.Equal (0, board.innocent2);
 		Assert.False (game.levelfailed.enabled);
+
+		// A kill after the escape pays nothing, here and on level 11.
+		board.killed = 1;
+		Game.Run ("wait 0.1");
+		Assert.False (game.levelcomplite.enabled);
+		game = Game.Go (11);
+		board.innocent2 = 1;
+		Game.Run ("wait 1.1");
+		board.killed = 1;
+		Game.Run ("wait 0.1");
+		Assert.False (game.levelcomplite.enabled);
+		Assert.Equal (0, PlayerPrefs.GetInt ("totalcoin"));
 	}
 
 	[Theory]

@@ -51,16 +51,22 @@ public class ShootingTests {
 		Game.Go (1, 3);
 		GameObject enemy = GameObject.FindWithTag ("enemy");
 		GameObject[] citizens = GameObject.FindGameObjectsWithTag ("citizen");
-		Game.Run ("aim citizen", "firebullet", "wait 0.1");
-		foreach (GameObject citizen in citizens) {
-			Assert.True (citizen.GetComponent<Wander_Girl> ().enabled);
-			Assert.Equal (3f, citizen.GetComponent<Wander_Girl> ().speed);
-			Assert.True (citizen.GetComponent<Animation> ().IsPlaying ("run"));
+		// Off target: at a citizen, and at the empty sky just after the crosshair was on the enemy.
+		foreach (string[] aim in new[] { new[] { "aim citizen" }, new[] { "aim enemy", "mouse 0 10" } }) {
+			Game.Run (aim);
+			Game.Run ("firebullet", "wait 0.1");
+			Assert.False (runbullet.locked);
+			foreach (GameObject citizen in citizens) {
+				Assert.True (citizen.GetComponent<Wander_Girl> ().enabled);
+				Assert.Equal (3f, citizen.GetComponent<Wander_Girl> ().speed);
+				Assert.True (citizen.GetComponent<Animation> ().IsPlaying ("run"));
+			}
+			Assert.Equal (3f, enemy.GetComponent<momentai> ().speed);
+			Assert.True (enemy.GetComponent<Animation> ().IsPlaying ("run"));
+			Game.Run ("wait 1");
 		}
-		Assert.Equal (3f, enemy.GetComponent<momentai> ().speed);
-		Assert.True (enemy.GetComponent<Animation> ().IsPlaying ("run"));
 
-		Game.Run ("wait 1", "aim enemy", "firebullet", "wait 0.1");
+		Game.Run ("aim enemy", "firebullet", "wait 0.1");
 		Assert.True (runbullet.locked);
 		Assert.False (enemy.GetComponent<momentai> ().enabled);
 		Assert.False (enemy.GetComponent<Animation> ().IsPlaying ("run"));

@@ -1,5 +1,5 @@
 // Plain stand-in of the Unity engine: input state that the host sets for the next frame (keys
-// held, axis values, touches, the pointer), and the screen's size.
+// held, axis values, touches), and the screen's size.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -42,6 +42,8 @@ namespace UnityEngine
 	{
 		public TouchPhase phase;
 		public Vector2 deltaPosition;
+		// In pixels from the bottom left corner of the screen.
+		public Vector2 position;
 	}
 
 	public enum TouchPhase
@@ -58,11 +60,11 @@ namespace UnityEngine
 		F = 102
 	}
 
+	// The engine sets the current event only while it runs OnGUI. The stand-in runs no OnGUI,
+	// so it is null, as it is in Update.
 	public class Event
 	{
-		public static readonly Event current = new Event ();
-
-		public Vector2 mousePosition;
+		public static readonly Event current = null;
 	}
 
 	public static class Screen
