@@ -10,14 +10,14 @@ public class mrxdeath : MonoBehaviour
 		{
 			// The controller is switched off first so the body stops moving while the death
 			// animation plays.
-			base.GetComponent<CharacterController>().enabled = false;
-			base.GetComponent<Animation>().Play("death");
+			GetComponent<CharacterController>().enabled = false;
+			GetComponent<Animation>().Play("death");
 			StartCoroutine("deathdelay");
 		}
 		else if (col.gameObject.tag == "enemybull")
 		{
-			base.GetComponent<CharacterController>().enabled = false;
-			base.GetComponent<Animation>().Play("death");
+			GetComponent<CharacterController>().enabled = false;
+			GetComponent<Animation>().Play("death");
 			StartCoroutine("deathdelay");
 		}
 	}
@@ -27,9 +27,8 @@ public class mrxdeath : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		// This removes whichever object tagged enemy is found first, not one tied to this
 		// character.
-		GameObject gameObject = GameObject.FindWithTag("enemy");
+		Object.Destroy(GameObject.FindWithTag("enemy"));
 		Object.Destroy(gameObject);
-		Object.Destroy(base.gameObject);
 		board.innocent++;
 	}
 }

@@ -11,10 +11,9 @@ public class psycohold : MonoBehaviour
 		if (col.gameObject.tag == "playerbullet")
 		{
 			psyco.GetComponent<Animation>().Play("death");
-			GameObject gameObject = GameObject.FindWithTag("MainCamera");
 			// The camera switch happens at once; the camera restore below waits for the death
 			// animation.
-			gameObject.GetComponent<swapgun>().collidePlay();
+			GameObject.FindWithTag("MainCamera").GetComponent<swapgun>().collidePlay();
 			StartCoroutine("deathdelay");
 		}
 	}
@@ -26,15 +25,12 @@ public class psycohold : MonoBehaviour
 		// before this kill is added.
 		if (board.killed < 2)
 		{
-			GameObject gameObject = GameObject.FindGameObjectWithTag("camera2");
-			gameObject.GetComponent<Camera>().enabled = false;
-			GameObject gameObject2 = GameObject.FindGameObjectWithTag("MainCamera");
-			gameObject2.GetComponent<Camera>().enabled = true;
-			GameObject gameObject3 = GameObject.FindGameObjectWithTag("maincanvas");
-			gameObject3.GetComponent<Canvas>().enabled = true;
+			GameObject.FindGameObjectWithTag("camera2").GetComponent<Camera>().enabled = false;
+			GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>().enabled = true;
+			GameObject.FindGameObjectWithTag("maincanvas").GetComponent<Canvas>().enabled = true;
 		}
 		// This removes the parent, so the hostage setup goes with this target.
-		Object.Destroy(base.transform.parent.gameObject);
+		Object.Destroy(transform.parent.gameObject);
 		board.killed++;
 	}
 }
