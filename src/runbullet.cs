@@ -391,16 +391,16 @@ public class runbullet : MonoBehaviour
 
        
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
             // Objects without Wander_Girl are skipped, so their Animation is not touched either.
-            if(fooobj.GetComponent<Wander_Girl>())
+            if(politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
@@ -408,14 +408,14 @@ public class runbullet : MonoBehaviour
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
 
@@ -477,23 +477,23 @@ public class runbullet : MonoBehaviour
 
         // "mrx" only gets its speed raised and its run animation. Its movement vector is left
         // unchanged.
-        GameObject enemy1 = GameObject.FindWithTag("mrx");
-        if (enemy1)
+        GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
         {
            
-            enemy1.GetComponent<momentai>().speed = 3f;
-            enemy1.GetComponent<Animation>().Play("run");
+            mrx.GetComponent<momentai>().speed = 3f;
+            mrx.GetComponent<Animation>().Play("run");
         }
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
@@ -501,14 +501,14 @@ public class runbullet : MonoBehaviour
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
 
@@ -564,41 +564,41 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<mayorenemyai>().speed = 0f;
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("head");
-        if (enemy1)
+        GameObject head = GameObject.FindWithTag("head");
+        if (head)
         {
             // The "head" object must have a parent that carries momentai and Animation.
-            enemy1.transform.parent.GetComponent<momentai>().enabled = false;
-            enemy1.transform.parent.GetComponent<Animation>().Stop();
+            head.transform.parent.GetComponent<momentai>().enabled = false;
+            head.transform.parent.GetComponent<Animation>().Stop();
         }
 
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("terraceguy");
+        GameObject[] terraceguys = GameObject.FindGameObjectsWithTag("terraceguy");
 
-        foreach (GameObject fooobj in obj3)
+        foreach (GameObject terraceguy in terraceguys)
         {
 
 
-            if (fooobj)
+            if (terraceguy)
             {
-                fooobj.GetComponent<Animation>().Stop();
+                terraceguy.GetComponent<Animation>().Stop();
                 // Onfalsecompo runs before clampvalue is disabled.
-                fooobj.GetComponent<clampvalue>().Onfalsecompo();
-                fooobj.GetComponent<clampvalue>().enabled = false;
+                terraceguy.GetComponent<clampvalue>().Onfalsecompo();
+                terraceguy.GetComponent<clampvalue>().enabled = false;
 
             }
 
 
         }
 
-        GameObject[] obj5 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj5)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
 
             // Unlike the running branch, every citizen here must carry both Animation and
             // Wander_Girl.
-            fooobj.GetComponent<Animation>().Stop();
-            fooobj.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 
         PlayAudioClip(soundFire2, transform.position, 0.7f);
@@ -703,32 +703,32 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<mayorenemyai>().speed = 0f;
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("head");
-        if (enemy1)
+        GameObject head = GameObject.FindWithTag("head");
+        if (head)
         {
-            enemy1.transform.parent.GetComponent<momentai>().enabled = false;
-            enemy1.transform.parent.GetComponent<Animation>().Stop();
+            head.transform.parent.GetComponent<momentai>().enabled = false;
+            head.transform.parent.GetComponent<Animation>().Stop();
         }
 
-        GameObject[] obj5 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj5)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
 
-            fooobj.GetComponent<Animation>().Stop();
-            fooobj.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("terraceguy");
+        GameObject[] terraceguys = GameObject.FindGameObjectsWithTag("terraceguy");
 
-        foreach (GameObject fooobj in obj3)
+        foreach (GameObject terraceguy in terraceguys)
         {
 
 
-            if (fooobj)
+            if (terraceguy)
             {
-                fooobj.GetComponent<Animation>().Stop();
-                fooobj.GetComponent<clampvalue>().Onfalsecompo();
-                fooobj.GetComponent<clampvalue>().enabled = false;
+                terraceguy.GetComponent<Animation>().Stop();
+                terraceguy.GetComponent<clampvalue>().Onfalsecompo();
+                terraceguy.GetComponent<clampvalue>().enabled = false;
 
 
             }
@@ -763,24 +763,24 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<Animation>().Play("run");
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("mrx");
-        if (enemy1)
+        GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
         {
             
-            enemy1.GetComponent<momentai>().speed = 3f;
-            enemy1.GetComponent<Animation>().Play("run");
+            mrx.GetComponent<momentai>().speed = 3f;
+            mrx.GetComponent<Animation>().Play("run");
         }
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
@@ -788,14 +788,14 @@ public class runbullet : MonoBehaviour
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
@@ -845,29 +845,29 @@ public class runbullet : MonoBehaviour
         }
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
@@ -994,34 +994,34 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<mayorenemyai>().speed = 0f;
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("head");
-        if (enemy1)
+        GameObject head = GameObject.FindWithTag("head");
+        if (head)
         {
-            enemy1.transform.parent.GetComponent<momentai>().enabled = false;
-            enemy1.transform.parent.GetComponent<Animation>().Stop();
+            head.transform.parent.GetComponent<momentai>().enabled = false;
+            head.transform.parent.GetComponent<Animation>().Stop();
         }
 
-        GameObject[] obj5 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj5)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
 
-            fooobj.GetComponent<Animation>().Stop();
-            fooobj.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 
 
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("terraceguy");
+        GameObject[] terraceguys = GameObject.FindGameObjectsWithTag("terraceguy");
 
-        foreach (GameObject fooobj in obj3)
+        foreach (GameObject terraceguy in terraceguys)
         {
 
 
-            if (fooobj)
+            if (terraceguy)
             {
-                fooobj.GetComponent<Animation>().Stop();
-                fooobj.GetComponent<clampvalue>().Onfalsecompo();
-                fooobj.GetComponent<clampvalue>().enabled = false;
+                terraceguy.GetComponent<Animation>().Stop();
+                terraceguy.GetComponent<clampvalue>().Onfalsecompo();
+                terraceguy.GetComponent<clampvalue>().enabled = false;
 
 
             }
@@ -1054,36 +1054,36 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<Animation>().Play("run");
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("mrx");
-        if (enemy1)
+        GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
         {
             
-            enemy1.GetComponent<momentai>().speed = 3f;
-            enemy1.GetComponent<Animation>().Play("run");
+            mrx.GetComponent<momentai>().speed = 3f;
+            mrx.GetComponent<Animation>().Play("run");
         }
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
 
@@ -1123,28 +1123,28 @@ public class runbullet : MonoBehaviour
 
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
 
@@ -1264,34 +1264,34 @@ public class runbullet : MonoBehaviour
             enemy.GetComponent<mayorenemyai>().speed = 0f;
         }
 
-        GameObject enemy1 = GameObject.FindWithTag("head");
-        if (enemy1)
+        GameObject head = GameObject.FindWithTag("head");
+        if (head)
         {
-            enemy1.transform.parent.GetComponent<momentai>().enabled = false;
-            enemy1.transform.parent.GetComponent<Animation>().Stop();
+            head.transform.parent.GetComponent<momentai>().enabled = false;
+            head.transform.parent.GetComponent<Animation>().Stop();
         }
 
-        GameObject[] obj5 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj5)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
 
-            fooobj.GetComponent<Animation>().Stop();
-            fooobj.GetComponent<Wander_Girl>().enabled = false;
+            citizen.GetComponent<Animation>().Stop();
+            citizen.GetComponent<Wander_Girl>().enabled = false;
         }
 
 
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("terraceguy");
+        GameObject[] terraceguys = GameObject.FindGameObjectsWithTag("terraceguy");
 
-        foreach (GameObject fooobj in obj3)
+        foreach (GameObject terraceguy in terraceguys)
         {
 
 
-            if (fooobj)
+            if (terraceguy)
             {
-                fooobj.GetComponent<Animation>().Stop();
-                fooobj.GetComponent<clampvalue>().Onfalsecompo();
-                fooobj.GetComponent<clampvalue>().enabled = false;
+                terraceguy.GetComponent<Animation>().Stop();
+                terraceguy.GetComponent<clampvalue>().Onfalsecompo();
+                terraceguy.GetComponent<clampvalue>().enabled = false;
 
 
             }
@@ -1324,37 +1324,37 @@ public class runbullet : MonoBehaviour
         }
 
 
-        GameObject enemy1 = GameObject.FindWithTag("mrx");
-        if (enemy1)
+        GameObject mrx = GameObject.FindWithTag("mrx");
+        if (mrx)
         {
-            enemy1.GetComponent<momentai>().speed = 3f;
-            enemy1.GetComponent<Animation>().Play("run");
+            mrx.GetComponent<momentai>().speed = 3f;
+            mrx.GetComponent<Animation>().Play("run");
         }
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
         PlayAudioClip(soundFire, transform.position, 0.7f);
@@ -1382,29 +1382,29 @@ public class runbullet : MonoBehaviour
         }
 
 
-        GameObject[] obj2 = GameObject.FindGameObjectsWithTag("politician");
-        foreach (GameObject fooobj in obj2)
+        GameObject[] politicians = GameObject.FindGameObjectsWithTag("politician");
+        foreach (GameObject politician in politicians)
         {
 
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (politician.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                politician.GetComponent<Wander_Girl>().enabled = true;
+                politician.GetComponent<Animation>().Play("run");
+                politician.GetComponent<Wander_Girl>().speed = 3f;
             }
 
 
 
         }
 
-        GameObject[] obj3 = GameObject.FindGameObjectsWithTag("citizen");
-        foreach (GameObject fooobj in obj3)
+        GameObject[] citizens = GameObject.FindGameObjectsWithTag("citizen");
+        foreach (GameObject citizen in citizens)
         {
-            if (fooobj.GetComponent<Wander_Girl>())
+            if (citizen.GetComponent<Wander_Girl>())
             {
-                fooobj.GetComponent<Wander_Girl>().enabled = true;
-                fooobj.GetComponent<Animation>().Play("run");
-                fooobj.GetComponent<Wander_Girl>().speed = 3f;
+                citizen.GetComponent<Wander_Girl>().enabled = true;
+                citizen.GetComponent<Animation>().Play("run");
+                citizen.GetComponent<Wander_Girl>().speed = 3f;
             }
         }
         StartCoroutine("waitdelayfailed");
