@@ -45,7 +45,7 @@ public class board : MonoBehaviour
 	/// <summary>
 	/// Scratch copy of PlayerPrefs "Level", re-read in Start, Letsgo and every Update.
 	/// </summary>
-	int i = 0;
+	int level = 0;
 	public GameObject aicar;
 	public Text totaltxt;
 	public Text rewardtxt;
@@ -99,9 +99,9 @@ public class board : MonoBehaviour
 		
 		// Levels 1 to 20 use missiontext[level - 1]. Levels 21 to 25 share missiontext[20]. Levels
 		// 26 to 30 reuse the backgrounds, spawn points and timers of levels 5, 7, 9, 13 and 17.
-		i = PlayerPrefs.GetInt("Level");
+		level = PlayerPrefs.GetInt("Level");
 		
-		switch (i) {
+		switch (level) {
 		case 1:
 			// assign background image for each level
 			// assign position for audiene and enemies;
@@ -388,10 +388,10 @@ public class board : MonoBehaviour
 		
 		
 		// The level is read again because PlayerPrefs may have changed since Start.
-		i = PlayerPrefs.GetInt ("Level");
+		level = PlayerPrefs.GetInt ("Level");
 		
 		
-		switch (i) {
+		switch (level) {
 		case 1:
 			
 			levelcars.SetActive (true);	
@@ -623,13 +623,13 @@ public class board : MonoBehaviour
 		pausetxt [0].text = "" + headkilled;
 		pausetxt [1].text = PlayerPrefs.GetInt ("totalcoin") + "";
 		
-		i = PlayerPrefs.GetInt ("Level");
+		level = PlayerPrefs.GetInt ("Level");
 		
 		// Each win branch runs once, because levelfinished resets killed to 0. The checks on
 		// levelfailed and levelfailed2 keep a failed mission from also being paid. Levels 13, 15,
 		// 17, 18, 19, 29 and 30 need exactly 3 kills. Levels 22 to 24 need at least 2 kills, level
 		// 25 at least 3, and the rest at least 1.
-		switch (i) {
+		switch (level) {
 		case 1:
 			
 			if (killed >= 1 && !levelfailed.enabled && !levelfailed2.enabled) {

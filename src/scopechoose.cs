@@ -518,10 +518,10 @@ public class scopechoose : MonoBehaviour {
 				// "coinsystem" must exist under a Resources folder. The effect is placed at a
 				// fixed world point and rotated 270 degrees on X. The cast yields null if the
 				// asset is not a GameObject, and Destroy then has nothing to act on.
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
 				// The effect instance removes itself after 2 seconds, so repeated purchases do not
 				// pile up objects.
-				Destroy(cron,2f);
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 5000);
 			}else{
@@ -534,8 +534,8 @@ public class scopechoose : MonoBehaviour {
 				scope2buybt.enabled = false;
 				scope2txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 5000);
 			}else{
@@ -548,8 +548,8 @@ public class scopechoose : MonoBehaviour {
 				scope2buybt.enabled = false;
 				scope2txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 5000);
 			}else{
@@ -562,8 +562,8 @@ public class scopechoose : MonoBehaviour {
 				scope2buybt.enabled = false;
 				scope2txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 5000);
 			}else{
@@ -584,8 +584,8 @@ public class scopechoose : MonoBehaviour {
 				scope3buybt.enabled = false;
 				scope3txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 7000);
 			}else{
@@ -598,8 +598,8 @@ public class scopechoose : MonoBehaviour {
 				scope3buybt.enabled = false;
 				scope3txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 7000);
 			}else{
@@ -612,8 +612,8 @@ public class scopechoose : MonoBehaviour {
 				scope3buybt.enabled = false;
 				scope3txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 7000);
 			}else{
@@ -626,8 +626,8 @@ public class scopechoose : MonoBehaviour {
 				scope3buybt.enabled = false;
 				scope3txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 7000);
 			}else{
@@ -648,8 +648,8 @@ public class scopechoose : MonoBehaviour {
 				scope4buybt.enabled = false;
 				scope4txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 10000);
 			}else{
@@ -662,8 +662,8 @@ public class scopechoose : MonoBehaviour {
 				scope4buybt.enabled = false;
 				scope4txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 10000);
 			}else{
@@ -676,8 +676,8 @@ public class scopechoose : MonoBehaviour {
 				scope4buybt.enabled = false;
 				scope4txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 10000);
 			}else{
@@ -690,8 +690,8 @@ public class scopechoose : MonoBehaviour {
 				scope4buybt.enabled = false;
 				scope4txt.enabled = false;
 				
-				GameObject cron = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
-				Destroy(cron,2f);
+				GameObject coinsystem = Instantiate(Resources.Load("coinsystem"),new Vector3(17f,-6.6f,38.6f),Quaternion.Euler(270f,0,0)) as GameObject;
+				Destroy(coinsystem,2f);
 				
 				PlayerPrefs.SetInt("totalcoin",PlayerPrefs.GetInt("totalcoin") - 10000);
 			}else{
@@ -712,10 +712,10 @@ public class scopechoose : MonoBehaviour {
             BGSound bs = soundObj.GetComponent<BGSound>();
             bs.btSoundstart();
         }
-        GameObject i = GameObject.Find("ads");
-        if (i)
+        GameObject adsObj = GameObject.Find("ads");
+        if (adsObj)
         {
-            GoogleMobileAdsDemoScript ads = i.GetComponent<GoogleMobileAdsDemoScript>();
+            GoogleMobileAdsDemoScript ads = adsObj.GetComponent<GoogleMobileAdsDemoScript>();
             ads.showI();
         }
     }
